@@ -1,0 +1,62 @@
+using System;
+using System.Collections.ObjectModel;
+using Dorretor.CustomClass;
+using Dorretor.Models;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Dorretor
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Voucher : ContentPage
+    {
+        // Globalvars
+        public ObservableCollection<voucher_contact> Items { get; set; }
+        static string voucher_number;
+
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public Voucher()
+        {
+            // Translation Function
+            if (value.choosen_language == "Malay")
+            {
+                Title = "Butiran Baucar";
+            }
+            else
+            {
+                Title = "Voucher Details";
+            }
+            // Init
+            InitializeComponent();
+
+            // Pass values to the frontend
+            if(value.Detail_voucher != null)
+            {
+                // These labels use TextType Html, so the title and both content strings are shown
+                // as markup, not as literal text.
+                lbl_title.Text = value.Detail_voucher.title;
+                // An empty or null image string leaves the picture without a source, so only the
+                // text shows.
+                if(!string.IsNullOrEmpty(value.Detail_voucher.image))
+                {
+                    // new Uri throws UriFormatException unless the string is an absolute URI, so a
+                    // bad link stops the page from being built.
+                    ImageSource img_source = ImageSource.FromUri(new Uri(value.Detail_voucher.image));
+                    img_voucher.Source = img_source;
+                }
+                lbl_content.Text = value.Detail_voucher.context1;
+                lbl_extracontent.Text = value.Detail_voucher.context2;
+            }
+        }
+
+        private async void Redeem_Clicked(object sender, EventArgs e)
+        {
+            // PushAsync only works when this page sits inside a NavigationPage.
+            await Navigation.PushAsync(new VoucherPopUp());
+        }
+    }
+
+}
