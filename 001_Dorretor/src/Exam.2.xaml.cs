@@ -1,9 +1,6 @@
 using System;
 using Dorretor.Models;
 using Dorretor;
-using Dorretor.WebAPI;
-using Dorretor.LocalDatabaseSql_Netcore;
-using Dorretor.Custom_Class;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

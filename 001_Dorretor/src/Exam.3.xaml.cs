@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using FFImageLoading.Forms;
 using Dorretor.Models;
 using System.Net.Http;
-using ChartValue = Dorretor.Models.ChartValue;
 using System.Net.Http.Headers;
 using Dorretor.CustomClass;
 using Plugin.Connectivity;

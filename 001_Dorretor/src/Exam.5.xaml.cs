@@ -1,5 +1,4 @@
-using Dorretor.Models.cards;
-using Dorretor.Models.value;
+using static Dorretor.Models.value;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

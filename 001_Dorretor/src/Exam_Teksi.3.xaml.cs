@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Dorretor
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Exam_Teksi : ContentPage
     {
         /// <summary>

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using Dorretor.CustomClass;
 using Dorretor.Models;
 using Xamarin.Forms;
-using Dorretor.DataService;
 using Plugin.Connectivity;
 using System.Data.SqlTypes;
 

@@ -1,5 +1,5 @@
 using Dorretor.CustomClass;
-using Dorretor.Models.value;
+using static Dorretor.Models.value;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

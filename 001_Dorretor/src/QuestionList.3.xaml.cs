@@ -1,7 +1,6 @@
 using System.Linq;
 
 using Dorretor.CustomClass;
-using Dorretor.Model.GPT_Response;
 
 using Xamarin.Essentials;
 
@@ -17,6 +16,11 @@ namespace Dorretor
         /// * 2 columns; the 15 rows hold sixty questions at four per row.
         /// </summary>
         private const int QuestionsPerRow = 4;
+
+        private Grid grid_history;
+        private ActivityIndicator activity_indicator;
+        private Label lbl_q1, lbl_q2, lbl_q3, lbl_q4, lbl_q5, lbl_q6, lbl_q7, lbl_q8, lbl_q9, lbl_q10, lbl_q11, lbl_q12, lbl_q13, lbl_q14, lbl_q15, lbl_q16, lbl_q17, lbl_q18, lbl_q19, lbl_q20, lbl_q21, lbl_q22, lbl_q23, lbl_q24, lbl_q25, lbl_q26, lbl_q27, lbl_q28, lbl_q29, lbl_q30, lbl_q31, lbl_q32, lbl_q33, lbl_q34, lbl_q35, lbl_q36, lbl_q37, lbl_q38, lbl_q39, lbl_q40, lbl_q41, lbl_q42, lbl_q43, lbl_q44, lbl_q45, lbl_q46, lbl_q47, lbl_q48, lbl_q49, lbl_q50, lbl_q51, lbl_q52, lbl_q53, lbl_q54, lbl_q55, lbl_q56, lbl_q57, lbl_q58, lbl_q59, lbl_q60;
+        private CustomButton btn_q1, btn_q2, btn_q3, btn_q4, btn_q5, btn_q6, btn_q7, btn_q8, btn_q9, btn_q10, btn_q11, btn_q12, btn_q13, btn_q14, btn_q15, btn_q16, btn_q17, btn_q18, btn_q19, btn_q20, btn_q21, btn_q22, btn_q23, btn_q24, btn_q25, btn_q26, btn_q27, btn_q28, btn_q29, btn_q30, btn_q31, btn_q32, btn_q33, btn_q34, btn_q35, btn_q36, btn_q37, btn_q38, btn_q39, btn_q40, btn_q41, btn_q42, btn_q43, btn_q44, btn_q45, btn_q46, btn_q47, btn_q48, btn_q49, btn_q50, btn_q51, btn_q52, btn_q53, btn_q54, btn_q55, btn_q56, btn_q57, btn_q58, btn_q59, btn_q60;
 
         private void InitializeComponent()
         {

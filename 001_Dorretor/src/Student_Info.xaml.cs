@@ -6,7 +6,6 @@ using System.Net;
 
 using Dorretor.Models;
 using Dorretor.Services;
-using Dorretor.LocalService;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using FFImageLoading.Forms;

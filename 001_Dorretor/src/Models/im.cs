@@ -1,0 +1,7 @@
+namespace Dorretor.Models
+{
+    public class im
+    {
+        public string service_url { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dorretor.Models
+{
+    public class theorytestresult_cb
+    {
+    }
+
+    public class cbvtsetbi_new
+    {
+    }
+}
