@@ -79,6 +79,7 @@ namespace Dorretor
                     if (tb_userid.Text == user.stu_ic && tb_password.Text == user.stu_password)
                     {
                         value.student = user;
+                        value.local_student = new local_master_student { id = para_id, stu_ic = user.stu_ic };
 
                         if (chb_rememberme.IsChecked == true)
                         {
@@ -186,6 +187,7 @@ namespace Dorretor
 
         protected override bool OnBackButtonPressed()
         {
+            base.OnBackButtonPressed();
             return true;
         }
 

@@ -65,6 +65,7 @@ namespace FormsHost
         {
             alerts.Clear();
             appeared.Clear();
+            Crashes.Clear();
             app = application;
             app.PropertyChanged += (s, e) =>
             {
@@ -226,7 +227,16 @@ namespace FormsHost
                 foreach (var cell in Cells(list).OfType<ViewCell>())
                     if (cell.View?.FindByName<Element>(name) is VisualElement found && found.IsVisible)
                         return found;
-            return views.FirstOrDefault(e => e.GetType().Name == name);
+            return views.FirstOrDefault(e => Handler(e) == name);
+        }
+
+        /// <summary>The handler an unnamed list or tap area calls, which names it on the console.</summary>
+        static string Handler(Element element)
+        {
+            object source = element is ListView ? element : (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+            string field = element is ListView ? "ItemTapped" : "Tapped";
+            var handler = source?.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(source) as Delegate;
+            return handler?.Method.Name;
         }
 
         IEnumerable<Element> Descendants(Element element)
@@ -274,7 +284,7 @@ namespace FormsHost
             return text.ToString();
         });
 
-        static string Name(Element element, Dictionary<Element, string> names) => names.TryGetValue(element, out var name) ? " " + name : "";
+        static string Name(Element element, Dictionary<Element, string> names) => names.TryGetValue(element, out var name) ? " " + name : Handler(element) is string handler ? " " + handler : "";
 
         void Write(Element element, Dictionary<Element, string> names, StringBuilder text)
         {

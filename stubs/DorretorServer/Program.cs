@@ -1,0 +1,13 @@
+// Stand-in for the servers the app talks to, on this machine: the app's own web service (/Service.asmx).
+// State lives in memory, loaded at start from the seed data file named by --seed (seed.json beside the program
+// by default). Start: dotnet run --project stubs/DorretorServer -- --urls http://127.0.0.1:5080 [--seed FILE]
+using DorretorServer;
+using SoapCore;
+
+var builder = WebApplication.CreateBuilder(args);
+builder.Services.AddSingleton(Data.Load(builder.Configuration["seed"] ?? Path.Combine(AppContext.BaseDirectory, "seed.json")));
+builder.Services.AddSoapCore();
+builder.Services.AddSingleton<Service>();
+var app = builder.Build();
+((IApplicationBuilder)app).UseSoapEndpoint<Service>("/Service.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+app.Run();

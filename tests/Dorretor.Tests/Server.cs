@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading;
+
+namespace Dorretor.Tests
+{
+    /// <summary>The server stand-in, started once for all the tests on their own data file.</summary>
+    static class Server
+    {
+        static readonly List<string> output = new List<string>();
+        public static string Url { get; private set; }
+
+        public static void Start()
+        {
+            if (Url != null)
+                return;
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string here = Path.GetDirectoryName(typeof(Server).Assembly.Location), root = here;
+            while (!Directory.Exists(Path.Combine(root, "stubs", "DorretorServer")))
+                root = Path.GetDirectoryName(root);
+            var server = new Process
+            {
+                StartInfo = new ProcessStartInfo("dotnet", $"\"{Path.Combine(here, "server", "DorretorServer.dll")}\" --urls {Url} --seed \"{Path.Combine(root, "tests", "Dorretor.Tests", "data.json")}\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                },
+            };
+            var listening = new ManualResetEventSlim();
+            server.OutputDataReceived += (s, e) =>
+            {
+                lock (output)
+                    output.Add(e.Data);
+                if (e.Data != null && e.Data.Contains("Now listening on"))
+                    listening.Set();
+            };
+            server.Start();
+            server.BeginOutputReadLine();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
+            if (!listening.Wait(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("the server stand-in did not start");
+        }
+
+        /// <summary>The last temporary password the server mailed for this IC.</summary>
+        public static string Mail(string ic)
+        {
+            lock (output)
+                return output.Where(l => l != null && l.StartsWith("[mail]") && l.Contains($" for {ic} is "))
+                    .Select(l => Regex.Match(l, " is (\\S+)$").Groups[1].Value).Last();
+        }
+    }
+}
