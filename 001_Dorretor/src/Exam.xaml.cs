@@ -170,8 +170,10 @@ namespace Dorretor
                             btn_back.IsEnabled = false;
                             btn_back.Image = null;
                             // The status is set before saving, so the stored row marks the exam as
-                            // unfinished and offline resume can find it.
-                            value.save_local_theory.result = "IN PROGRESS";
+                            // unfinished and offline resume can find it. A finished attempt opened
+                            // for review keeps its result.
+                            if (value.existing_record != true || value.result_from_list == "IN PROGRESS")
+                                value.save_local_theory.result = "IN PROGRESS";
 
                             check_answer();
                             // Progress is written to the local SQLite database. This is the record
@@ -262,7 +264,8 @@ namespace Dorretor
                             btn_next.IsEnabled = true;
                             btn_back.IsEnabled = false;
                             btn_back.Image = null;
-                            value.save_local_theory.result = "IN PROGRESS";
+                            if (value.existing_record != true || value.result_from_list == "IN PROGRESS")
+                                value.save_local_theory.result = "IN PROGRESS";
 
                             check_answer();
                             await App.Database.SaveItemAsync(value.save_local_theory);
@@ -347,7 +350,8 @@ namespace Dorretor
                             btn_next.IsEnabled = true;
                             btn_back.IsEnabled = false;
                             btn_back.Image = null;
-                            value.save_local_theory.result = "IN PROGRESS";
+                            if (value.existing_record != true || value.result_from_list == "IN PROGRESS")
+                                value.save_local_theory.result = "IN PROGRESS";
 
                             check_answer();
                             await App.Database.SaveItemAsync(value.save_local_theory);

@@ -157,7 +157,8 @@ namespace Dorretor
                             btn_back.Image = null;
                             // The status is set before the save below, so the stored row is always
                             // marked in progress until a later result replaces it.
-                            value.save_local_theory.result = "IN PROGRESS";
+                            if (value.existing_record != true || value.result_from_list == "IN PROGRESS")
+                                value.save_local_theory.result = "IN PROGRESS";
 
                             check_answer();
 

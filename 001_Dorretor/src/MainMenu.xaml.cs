@@ -108,6 +108,7 @@ namespace Dorretor
                 lbl_language.Text = "Pilih Jenis Ujian:";
                 value.load_local_theory = null;
                 value.save_local_theory = null;
+                value.result_from_list = "";
                 value.exam_set = "";
                 popupSelectionView.IsVisible = true;
             }
@@ -572,6 +573,7 @@ namespace Dorretor
                 lbl_language.Text = "Pilih Jenis Ujian:";
                 value.load_local_theory = null;
                 value.save_local_theory = null;
+                value.result_from_list = "";
                 value.exam_set = "";
                 popupSelectionView.IsVisible = true;
             }

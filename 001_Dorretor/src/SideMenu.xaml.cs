@@ -207,6 +207,7 @@ namespace Dorretor
                 lbl_ic.Text = "Guest Mode";
                 lbl_credit.Text = "";
             }
+            Detail = new NavigationPage(new OfflineExam());
 
         }
 
@@ -275,6 +276,7 @@ namespace Dorretor
                 lbl_credit.Text = "";
 
             }
+            Detail = new NavigationPage(new OfflineExam());
 
         }
         void gestureRegister(object sender, System.EventArgs e)

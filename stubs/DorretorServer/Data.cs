@@ -6,6 +6,8 @@ namespace DorretorServer;
 public class Data
 {
     public List<Student> students { get; set; } = new();
+    /// <summary>The question papers: "psv/new", "konduktor/konduktor_A", "gdl/new", "teksi", "gdl/training", ...</summary>
+    public Dictionary<string, List<Question>> papers { get; set; } = new();
 
     public static Data Load(string path) => JsonSerializer.Deserialize<Data>(File.ReadAllText(path));
 }
@@ -22,4 +24,16 @@ public class Student
     public string permitcode { get; set; } = "";
     public int totalcredit { get; set; }
     public int totalused { get; set; }
+}
+
+/// <summary>A question as the app reads theorytestset_psv; true_ans names the right option, "ans_desc_1" to "ans_desc_4".</summary>
+public class Question
+{
+    public string jpj_ques_no { get; set; }
+    public string ques_desc { get; set; }
+    public string ans_desc_1 { get; set; }
+    public string ans_desc_2 { get; set; }
+    public string ans_desc_3 { get; set; }
+    public string ans_desc_4 { get; set; }
+    public string true_ans { get; set; }
 }

@@ -87,4 +87,70 @@ public class Service(Data data)
             return "Success-Password";
         }
     }
+
+    string Paper(string name)
+    {
+        lock (data)
+            return data.papers.TryGetValue(name, out var paper) ? JsonSerializer.Serialize(paper) : "";
+    }
+
+    /// <summary>The questions of an attempt the app saved, in its order: s1 to sN name them by jpj_ques_no.</summary>
+    List<Question> Questions(string category, JsonElement attempt, int count)
+    {
+        lock (data)
+        {
+            var bank = data.papers.Where(p => p.Key.Split('/')[0] == category).SelectMany(p => p.Value).ToList();
+            return Enumerable.Range(1, count).Select(i => bank.First(q => q.jpj_ques_no == attempt.GetProperty("s" + i).GetString())).ToList();
+        }
+    }
+
+    string Answered(string category, string dataset, int count) => JsonSerializer.Serialize(Questions(category, JsonDocument.Parse(dataset).RootElement, count));
+
+    /// <summary>Grades q1 to qN against the questions s1 to sN; the pass mark is the app's own, 42 of 50, or that share of N.</summary>
+    string Grade(string category, string dataset, int count)
+    {
+        var attempt = JsonDocument.Parse(dataset).RootElement;
+        var questions = Questions(category, attempt, count);
+        int correct = Enumerable.Range(1, count).Count(i => attempt.GetProperty("q" + i).GetString() == questions[i - 1].true_ans);
+        return correct * 50 >= 42 * count ? "PASS" : "FAIL";
+    }
+
+    [OperationContract]
+    public string PSV_Question(string set) => Paper("psv/" + set);
+
+    [OperationContract]
+    public string Konduktor_Question(string set) => Paper("konduktor/" + set);
+
+    [OperationContract]
+    public string GDL_Question(string set) => Paper("gdl/" + set);
+
+    [OperationContract]
+    public string Teksi_Question() => Paper("teksi");
+
+    [OperationContract]
+    public string Training_GDL_Question() => Paper("gdl/training");
+
+    [OperationContract]
+    public string Load_PSV_Question_Answer(string dataset) => Answered("psv", dataset, 50);
+
+    [OperationContract]
+    public string Load_Konduktor_Question_Answer(string dataset) => Answered("konduktor", dataset, 50);
+
+    [OperationContract]
+    public string Load_GDL_Question_Answer(string dataset) => Answered("gdl", dataset, 50);
+
+    [OperationContract]
+    public string Load_Teksi_Question_Answer(string dataset) => Answered("teksi", dataset, 60);
+
+    [OperationContract]
+    public string Check_PSV_Answer(string data) => Grade("psv", data, 50);
+
+    [OperationContract]
+    public string Check_Konduktor_Answer(string data) => Grade("konduktor", data, 50);
+
+    [OperationContract]
+    public string Check_GDL_Answer(string data) => Grade("gdl", data, 50);
+
+    [OperationContract]
+    public string Check_Teksi_Answer(string data) => Grade("teksi", data, 60);
 }

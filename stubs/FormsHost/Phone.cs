@@ -125,7 +125,7 @@ namespace FormsHost
         public void Settle()
         {
             var until = DateTime.Now.AddSeconds(3);
-            while (DateTime.Now < until && (queue.Count > 0 || busy == 1 || DateTime.Now - last_activity < TimeSpan.FromMilliseconds(150)))
+            while (DateTime.Now < until && (queue.Count > 0 || busy == 1 || DateTime.Now - last_activity < TimeSpan.FromMilliseconds(40)))
                 Thread.Sleep(20);
         }
         #endregion
@@ -277,7 +277,7 @@ namespace FormsHost
                 for (int i = 0; i < tabbed.Children.Count; i++)
                     text.AppendLine($"tab{Name(tabbed, names)} {i}: {tabbed.Children[i].Title}{(tabbed.Children[i] == tabbed.CurrentPage ? " *" : "")}");
             foreach (var item in page.ToolbarItems)
-                text.AppendLine($"toolbar{Name(item, names)}: {item.Text}");
+                text.AppendLine($"toolbar{Name(item, names)}: {item.Text ?? (item.IconImageSource as FileImageSource)?.File}");
             Write(page, names, text);
             foreach (var alert in alerts)
                 text.AppendLine(Alert(alert));
@@ -299,7 +299,7 @@ namespace FormsHost
                         text.AppendLine($"label{name}: {words}");
                     return;
                 case Button button:
-                    text.AppendLine($"button{name}{(button.IsEnabled ? "" : " (off)")}: {button.Text}");
+                    text.AppendLine($"button{name}{(button.IsEnabled ? "" : " (off)")}{Colour(button)}: {button.Text}");
                     return;
                 case ImageButton button:
                     text.AppendLine($"button{name}: {(button.Source as FileImageSource)?.File}");
@@ -326,7 +326,7 @@ namespace FormsHost
                             Write(cell.View, names, row);
                         else if (cells[i] is TextCell textcell)
                             row.AppendLine(textcell.Text);
-                        text.AppendLine($"  {i}: {row.ToString().Trim().Replace(Environment.NewLine, " | ")}");
+                        text.AppendLine($"  {i}: {row.ToString().Trim().Replace("label: ", "").Replace(Environment.NewLine, " | ")}");
                     }
                     return;
                 case WebView web:
@@ -338,8 +338,17 @@ namespace FormsHost
             }
             if (name != "" && element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
                 text.AppendLine($"tap{name}");
+            if (name != "" && element is Frame frame && Colour(frame) != "")
+                text.AppendLine($"frame{name}{Colour(frame)}");
             foreach (var child in ((IElementController)element).LogicalChildren)
                 Write(child, names, text);
+        }
+
+        /// <summary>A background other than white or none, such as a marked answer's.</summary>
+        static string Colour(VisualElement view)
+        {
+            var colour = view.BackgroundColor;
+            return colour.IsDefault || colour.A == 0 || colour == Color.White ? "" : " " + colour.ToHex();
         }
         #endregion
 

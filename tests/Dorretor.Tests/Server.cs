@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
+using Newtonsoft.Json.Linq;
 
 namespace Dorretor.Tests
 {
@@ -14,6 +15,7 @@ namespace Dorretor.Tests
     static class Server
     {
         static readonly List<string> output = new List<string>();
+        static JObject seed;
         public static string Url { get; private set; }
 
         public static void Start()
@@ -27,9 +29,13 @@ namespace Dorretor.Tests
             string here = Path.GetDirectoryName(typeof(Server).Assembly.Location), root = here;
             while (!Directory.Exists(Path.Combine(root, "stubs", "DorretorServer")))
                 root = Path.GetDirectoryName(root);
+            seed = JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "DorretorServer", "seed.json")));
+            seed.Merge(JObject.Parse(File.ReadAllText(Path.Combine(root, "tests", "Dorretor.Tests", "data.json"))), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+            string data = Path.Combine(Path.GetTempPath(), "dorretor-tests-data.json");
+            File.WriteAllText(data, seed.ToString());
             var server = new Process
             {
-                StartInfo = new ProcessStartInfo("dotnet", $"\"{Path.Combine(here, "server", "DorretorServer.dll")}\" --urls {Url} --seed \"{Path.Combine(root, "tests", "Dorretor.Tests", "data.json")}\"")
+                StartInfo = new ProcessStartInfo("dotnet", $"\"{Path.Combine(here, "server", "DorretorServer.dll")}\" --urls {Url} --seed \"{data}\"")
                 {
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
@@ -57,5 +63,8 @@ namespace Dorretor.Tests
                 return output.Where(l => l != null && l.StartsWith("[mail]") && l.Contains($" for {ic} is "))
                     .Select(l => Regex.Match(l, " is (\\S+)$").Groups[1].Value).Last();
         }
+    
+        /// <summary>The right option of each question of a paper in the server's data: 1 for "ans_desc_1", ...</summary>
+        public static int[] Answers(string paper) => seed["papers"][paper].Select(q => (int)char.GetNumericValue(((string)q["true_ans"]).Last())).ToArray();
     }
 }
