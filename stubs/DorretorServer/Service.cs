@@ -6,7 +6,7 @@ using System.Text.Json;
 namespace DorretorServer;
 
 [ServiceContract(Namespace = "http://tempuri.org/")]
-public class Service(Data data)
+public class Service(Data data, IHttpContextAccessor http)
 {
     Student Find(string ic) => data.students.Find(s => s.stu_ic == ic);
 
@@ -153,4 +153,35 @@ public class Service(Data data)
 
     [OperationContract]
     public string Check_Teksi_Answer(string data) => Grade("teksi", data, 60);
+
+    [OperationContract]
+    public string GetAllVoucher()
+    {
+        lock (data)
+            return JsonSerializer.Serialize(data.vouchers);
+    }
+
+    [OperationContract]
+    public string SaveVoucherClaimed(int id, string ic, string code, string contact)
+    {
+        lock (data)
+        {
+            if (!data.vouchers.Any(v => v.id == id) || Find(ic) == null)
+                return "Error";
+            if (!data.claims.Add(id + "/" + ic))
+                return "Redeemed";
+            Console.WriteLine($"[claim] voucher {id} by {ic} with code {code} for {contact}");
+            return "Saved";
+        }
+    }
+
+    [OperationContract]
+    public string GetIM_WebService(string permitcode)
+    {
+        lock (data)
+            if (!data.ims.Contains(permitcode))
+                return "";
+        var request = http.HttpContext.Request;
+        return JsonSerializer.Serialize(new[] { new { service_url = $"{request.Scheme}://{request.Host}/wsethumb/service1.asmx" } });
+    }
 }

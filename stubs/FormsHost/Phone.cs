@@ -7,6 +7,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
@@ -53,6 +54,7 @@ namespace FormsHost
                     Device.SetIdiom(TargetIdiom.Phone);
                     DependencyService.Register<ISystemResourcesProvider, SystemResources>();
                     MessagingCenter.Subscribe<Page, AlertArguments>(current, Page.AlertSignalName, (page, alert) => current.ShowAlert(alert));
+                    WebRequest.RegisterPrefix("https://egate.jpj.gov.my", new Egate());
                 });
             }
             current.Said = said;
@@ -222,21 +224,19 @@ namespace FormsHost
                 foreach (var field in Fields(page).Where(f => f.Key == name))
                     if (OnScreen((Element)field.Value, screens))
                         return (Element)field.Value;
-            var views = screens.SelectMany(Descendants).Where(e => OnScreen(e, screens)).ToList();
-            foreach (var list in views.OfType<ListView>())
-                foreach (var cell in Cells(list).OfType<ViewCell>())
-                    if (cell.View?.FindByName<Element>(name) is VisualElement found && found.IsVisible)
-                        return found;
-            return views.FirstOrDefault(e => Handler(e) == name);
+            var views = screens.SelectMany(Descendants).ToList();
+            views.AddRange(views.OfType<ListView>().SelectMany(Cells).OfType<ViewCell>().Where(c => c.View != null).SelectMany(c => Descendants(c.View)).ToList());
+            views = views.Where(e => OnScreen(e, screens)).ToList();
+            return views.FirstOrDefault(e => e.FindByName<Element>(name) == e) ?? views.FirstOrDefault(e => Handler(e) == name);
         }
 
-        /// <summary>The handler an unnamed list or tap area calls, which names it on the console.</summary>
+        /// <summary>The handler an unnamed list, button or tap area calls, which names it on the console.</summary>
         static string Handler(Element element)
         {
-            object source = element is ListView ? element : (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
-            string field = element is ListView ? "ItemTapped" : "Tapped";
+            object source = element is ListView || element is Button ? element : (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+            string field = element is ListView ? "ItemTapped" : element is Button ? "Clicked" : "Tapped";
             var handler = source?.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(source) as Delegate;
-            return handler?.Method.Name;
+            return handler?.GetInvocationList().Last().Method.Name;
         }
 
         IEnumerable<Element> Descendants(Element element)
@@ -528,7 +528,7 @@ namespace FormsHost
 
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException("the phone shows no pictures");
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("the phone keeps no picture cache");
+        public IIsolatedStorageFile GetUserStoreForApplication() => new PictureCache();
 
         public void OpenUriAction(Uri uri)
         {
@@ -557,6 +557,30 @@ namespace FormsHost
         public void QuitApplication() => Say("[quit]");
 
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(0, 0));
+
+        /// <summary>Sends the app's requests for JPJ's egate to the server stand-in at $DORRETOR_EGATE_URL.</summary>
+        class Egate : IWebRequestCreate
+        {
+            public WebRequest Create(Uri uri) => WebRequest.CreateHttp((Environment.GetEnvironmentVariable("DORRETOR_EGATE_URL") ?? "http://127.0.0.1:5080") + uri.PathAndQuery);
+        }
+
+        /// <summary>The folder for pictures loaded from an address; the phone draws none, so files stay out of it.</summary>
+        class PictureCache : IIsolatedStorageFile
+        {
+            static readonly string root = Path.Combine(Path.GetTempPath(), "phone-pictures");
+
+            public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Path.Combine(root, path)));
+
+            public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Path.Combine(root, path)));
+
+            public Task<bool> GetFileExistsAsync(string path) => throw new NotSupportedException();
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => throw new NotSupportedException();
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => throw new NotSupportedException();
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => throw new NotSupportedException();
+        }
 
         class NoAnimation : Ticker
         {

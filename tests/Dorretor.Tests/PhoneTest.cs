@@ -17,6 +17,7 @@ namespace Dorretor.Tests
                 Directory.Delete(data_folder, true);
             Server.Start();
             Environment.SetEnvironmentVariable("DORRETOR_SERVICE_URL", Server.Url + "/Service.asmx");
+            Environment.SetEnvironmentVariable("DORRETOR_EGATE_URL", Server.Url);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", data_folder);
             phone = Phone.Start();
         }

@@ -56,6 +56,12 @@ namespace Dorretor.Tests
                 throw new TimeoutException("the server stand-in did not start");
         }
 
+        /// <summary>What the server printed.</summary>
+        public static string Output
+        {
+            get { lock (output) return string.Join("\n", output); }
+        }
+
         /// <summary>The last temporary password the server mailed for this IC.</summary>
         public static string Mail(string ic)
         {
