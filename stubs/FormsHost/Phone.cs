@@ -104,8 +104,6 @@ namespace FormsHost
 
         public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
 
-        public override void Send(SendOrPostCallback d, object state) => Invoke(() => d(state));
-
         public void Invoke(Action action) => Invoke<object>(() => { action(); return null; });
 
         /// <summary>Runs on the main thread and waits for it; what it throws is thrown here.</summary>

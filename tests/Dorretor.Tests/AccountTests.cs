@@ -32,23 +32,10 @@ namespace Dorretor.Tests
             Assert.Contains("check chb_rememberme: yes", screen);
         }
 
-        void Register(string ic)
-        {
-            phone.Tap("btn_register");
-            phone.WaitFor("(Register)");
-            phone.Type("tb_userid", ic);
-            phone.Type("tb_password", "baru123");
-            phone.Type("tb_confirmpassword", "baru123");
-            phone.Type("tb_name", "Nur Aina");
-            phone.Type("tb_email", "aina@example.com");
-            phone.Type("tb_contact", "0171234567");
-            phone.Tap("btn_register");
-        }
-
         [Fact]
         public void Register_then_log_in_as_the_new_student()
         {
-            Register("950505055555");
+            Register("950505055555", "baru123", "baru123");
             phone.WaitFor("Register Success");
             phone.Answer(false);
             phone.WaitFor("entry tb_userid");
@@ -58,7 +45,7 @@ namespace Dorretor.Tests
         [Fact]
         public void Register_with_a_known_ic_is_refused()
         {
-            Register("900101015555");
+            Register("900101015555", "baru123", "baru123");
             Assert.Contains("User ID already registered", phone.WaitFor("alert"));
         }
 

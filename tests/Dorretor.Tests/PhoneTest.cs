@@ -27,6 +27,20 @@ namespace Dorretor.Tests
             Assert.Empty(phone.Crashes);
         }
 
+        /// <summary>Fills in and sends the Sign Up form.</summary>
+        protected void Register(string ic, string password, string confirm)
+        {
+            phone.Tap("btn_register");
+            phone.WaitFor("(Register)");
+            phone.Type("tb_userid", ic);
+            phone.Type("tb_password", password);
+            phone.Type("tb_confirmpassword", confirm);
+            phone.Type("tb_name", "Nur Aina");
+            phone.Type("tb_email", "aina@example.com");
+            phone.Type("tb_contact", "0171234567");
+            phone.Tap("btn_register");
+        }
+
         protected string Login(string ic, string password)
         {
             phone.Type("tb_userid", ic);

@@ -16,15 +16,7 @@ namespace Dorretor.Tests
         [Fact]
         public void Register_with_unmatched_passwords_says_so_before_any_server_call()
         {
-            phone.Tap("btn_register");
-            phone.WaitFor("(Register)");
-            phone.Type("tb_userid", "900101015555");
-            phone.Type("tb_password", "rahsia1");
-            phone.Type("tb_confirmpassword", "rahsia2");
-            phone.Type("tb_name", "Ali bin Abu");
-            phone.Type("tb_email", "ali@example.com");
-            phone.Type("tb_contact", "0123456789");
-            phone.Tap("btn_register");
+            Register("960606065556", "rahsia1", "rahsia2");
             Assert.Contains("Warning: Password not matched", phone.Dialog);
         }
     }
