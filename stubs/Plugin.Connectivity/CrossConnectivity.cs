@@ -1,5 +1,6 @@
 // Stand-in for the Xam.Plugin.Connectivity package (not served here): only CrossConnectivity.Current.IsConnected,
-// read from this machine's network interfaces.
+// read from this machine's network interfaces. The servers the app talks to run on this machine, so a working
+// loopback counts (Linux reports its state as unknown rather than up).
 using System.Linq;
 using System.Net.NetworkInformation;
 
@@ -12,6 +13,7 @@ namespace Plugin.Connectivity
 
     public class Connectivity
     {
-        public bool IsConnected => NetworkInterface.GetAllNetworkInterfaces().Any(n => n.OperationalStatus == OperationalStatus.Up);
+        public bool IsConnected => NetworkInterface.GetAllNetworkInterfaces().Any(n => n.OperationalStatus == OperationalStatus.Up
+            || n.NetworkInterfaceType == NetworkInterfaceType.Loopback && n.OperationalStatus != OperationalStatus.Down);
     }
 }
