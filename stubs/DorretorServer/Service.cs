@@ -10,6 +10,8 @@ public class Service(Data data, IHttpContextAccessor http)
 {
     Student Find(string ic) => data.students.Find(s => s.stu_ic == ic);
 
+    Student Find(string ic, string id) => data.students.Find(s => s.stu_ic == ic && s.id.ToString() == id);
+
     static string List<T>(T item) => item == null ? "" : JsonSerializer.Serialize(new[] { item });
 
     [OperationContract]
@@ -23,7 +25,7 @@ public class Service(Data data, IHttpContextAccessor http)
     public string RefreshStudent(string ic, string id)
     {
         lock (data)
-            return List(data.students.Find(s => s.stu_ic == ic && s.id.ToString() == id));
+            return List(Find(ic, id));
     }
 
     [OperationContract]
@@ -31,7 +33,7 @@ public class Service(Data data, IHttpContextAccessor http)
     {
         lock (data)
         {
-            var student = data.students.Find(s => s.stu_ic == ic && s.id.ToString() == id);
+            var student = Find(ic, id);
             if (student == null || student.totalcredit <= 0)
                 return "No Credit";
             student.totalcredit--;
