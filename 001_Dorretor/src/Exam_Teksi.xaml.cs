@@ -155,8 +155,9 @@ namespace Dorretor
                             btn_next.IsEnabled = true;
                             btn_back.IsEnabled = false;
                             btn_back.Image = null;
-                            // The status is set before the save below, so the stored row is always
-                            // marked in progress until a later result replaces it.
+                            // The status is set before the save below, so the stored row is marked
+                            // in progress until a later result replaces it. A finished attempt opened
+                            // for review keeps its result.
                             if (value.existing_record != true || value.result_from_list == "IN PROGRESS")
                                 value.save_local_theory.result = "IN PROGRESS";
 

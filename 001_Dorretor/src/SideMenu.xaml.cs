@@ -161,7 +161,7 @@ namespace Dorretor
                 if (await DisplayAlert("Warning", "Confirm Logout?", "Ok", "Cancel"))
                 {
                     value.student = null;
-                    ((SideMenu)Application.Current.MainPage).Detail = new SideMenu();
+                    Detail = new SideMenu();
 
                     IsGestureEnabled = true;
                     this.IsPresented = false;
@@ -172,7 +172,7 @@ namespace Dorretor
                 if (await DisplayAlert("Amaran", "Pastikan Log Keluar?", "Okey", "Batal"))
                 {
                     value.student = null;
-                    ((SideMenu)Application.Current.MainPage).Detail = new SideMenu();
+                    Detail = new SideMenu();
                     
                     IsGestureEnabled = true;
                     this.IsPresented = false;
@@ -300,7 +300,7 @@ namespace Dorretor
                 value.papername_temp = "Edit Profil";
 
             }
-            await ((SideMenu)Application.Current.MainPage).Detail.Navigation.PushAsync(new EditStudentProfile());
+            await Detail.Navigation.PushAsync(new EditStudentProfile());
             IsGestureEnabled = true;
             this.IsPresented = false;
         }

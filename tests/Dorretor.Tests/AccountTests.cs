@@ -134,6 +134,18 @@ namespace Dorretor.Tests
         }
 
         [Fact]
+        public void Edit_profile_opens_after_a_logout_and_a_new_login()
+        {
+            Login("900101015555", "rahsia");
+            phone.Tap("btn_logout");
+            phone.Answer(true);
+            phone.WaitFor("entry tb_userid");
+            Login("900101015555", "rahsia");
+            phone.Tap("btn_editprofile");
+            Assert.Contains("entry tb_name: Ahmad bin Ali", phone.WaitFor("(EditStudentProfile)"));
+        }
+
+        [Fact]
         public void Back_on_the_main_menu_asks_to_log_out()
         {
             Login("900101015555", "rahsia");
