@@ -43,9 +43,6 @@ namespace Dorretor
                 Models.value.redeemcode = GenerateVoucher();
                 Models.value.local_voucher = new local_master_voucher();
                 
-                // Only a non-null result overwrites the empty local_master_voucher set just above.
-                // When nothing is found, the blank instance stays in place.
-                GetVoucher();
                 if(Models.value.local_voucher != null)
                 {
                     // Matches on student IC and voucher title. A hit replaces both local_voucher
@@ -250,22 +247,6 @@ namespace Dorretor
             Models.value.local_voucher.voucher_code = Models.value.redeemcode;
             Models.value.local_voucher.redeemed = false;
             await App.Database.SaveVoucherItemAsync(Models.value.local_voucher);
-        }
-        private async void GetVoucher()
-        {
-            try
-            {
-                // Any database exception is swallowed, which leaves local_voucher as it was.
-                local_master_voucher voucher = await App.Database.Get_Voucher();
-                if (voucher != null)
-                {
-                    Models.value.local_voucher = voucher;
-
-                }
-            }
-            catch
-            {
-            }
         }
         private async void GetSpecificVoucher(string ic, string title)
         {

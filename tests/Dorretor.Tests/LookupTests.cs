@@ -37,6 +37,27 @@ namespace Dorretor.Tests
             Assert.DoesNotContain("for 60125556666", Server.Output);
         }
 
+        [Fact]
+        public void A_voucher_reopened_after_another_is_claimed_keeps_its_own_code()
+        {
+            Login("910303035555", "lama123");
+            OpenVoucherCode();
+            phone.Tap("MyListView", 0);
+            phone.Answer(true);
+            phone.Back();
+            phone.Back();
+            phone.Tap("MyListView", 1);
+            phone.WaitFor("label lbl_title: Percuma Pemeriksaan Tayar");
+            phone.Tap("btn_contact");
+            phone.WaitFor("label lbl_header: Kod Baucar:");
+            phone.Tap("MyListView", 0);
+            phone.Answer(true);
+            phone.Back();
+            phone.Back();
+            phone.Back();
+            Assert.Contains($"[claim] voucher 1 by 910303035555 with code {OpenVoucherCode()} ", Server.Output);
+        }
+
         void OpenStudentInfo(string ic, string password)
         {
             Login(ic, password);
