@@ -6,6 +6,7 @@ using Xunit;
 namespace Dorretor.Tests
 {
     /// <summary>Each test starts the app anew on the phone, against the server stand-in, with the tests' own data folder.</summary>
+    [Collection("phone")]
     public abstract class PhoneTest : IDisposable
     {
         static readonly string data_folder = Path.Combine(Path.GetTempPath(), "dorretor-tests");

@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Newtonsoft.Json.Linq;
+using Xunit;
 
 namespace Dorretor.Tests
 {
@@ -16,6 +17,7 @@ namespace Dorretor.Tests
     {
         static readonly List<string> output = new List<string>();
         static JObject seed;
+        static Process server;
         public static string Url { get; private set; }
 
         public static void Start()
@@ -33,7 +35,7 @@ namespace Dorretor.Tests
             seed.Merge(JObject.Parse(File.ReadAllText(Path.Combine(root, "tests", "Dorretor.Tests", "data.json"))), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
             string data = Path.Combine(Path.GetTempPath(), "dorretor-tests-data.json");
             File.WriteAllText(data, seed.ToString());
-            var server = new Process
+            server = new Process
             {
                 StartInfo = new ProcessStartInfo("dotnet", $"\"{Path.Combine(here, "server", "DorretorServer.dll")}\" --urls {Url} --seed \"{data}\"")
                 {
@@ -51,10 +53,11 @@ namespace Dorretor.Tests
             };
             server.Start();
             server.BeginOutputReadLine();
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
             if (!listening.Wait(TimeSpan.FromSeconds(60)))
                 throw new TimeoutException("the server stand-in did not start");
         }
+
+        public static void Stop() => server?.Kill();
 
         /// <summary>What the server printed.</summary>
         public static string Output
@@ -72,5 +75,14 @@ namespace Dorretor.Tests
     
         /// <summary>The right option of each question of a paper in the server's data: 1 for "ans_desc_1", ...</summary>
         public static int[] Answers(string paper) => seed["papers"][paper].Select(q => (int)char.GetNumericValue(((string)q["true_ans"]).Last())).ToArray();
+    }
+
+    /// <summary>All the tests run in one collection; when it ends, the server stand-in is stopped.</summary>
+    [CollectionDefinition("phone")]
+    public class PhoneCollection : ICollectionFixture<ServerStop> { }
+
+    public class ServerStop : IDisposable
+    {
+        public void Dispose() => Server.Stop();
     }
 }
