@@ -36,8 +36,7 @@ namespace Dorretor
 				{
 					if (chb_password.IsChecked == true)
 					{
-						// If the box is checked but any password field is empty, both passwords
-						// stay empty and only the details are sent.
+						// If the box is checked, every password field must be filled.
 						if (tb_oldpassword.Text.Length > 0 && tb_newpassword.Text.Length > 0 && tb_confirmnewpassword.Text.Length > 0)
 						{
 							if (tb_newpassword.Text != tb_confirmnewpassword.Text)
@@ -52,6 +51,12 @@ namespace Dorretor
 								new_password = tb_newpassword.Text;
 							}
 						}
+						else
+						{
+							ProgressStop();
+							await DisplayAlert("Update Failed", "Please ensure all entry is fill.", "Closed");
+							return;
+						}
 					}
 					else
 					{
@@ -60,7 +65,7 @@ namespace Dorretor
 					}
 
 					//nama letter must not be lower than 4 letters
-					if (tb_name.Text.Length <= 4)
+					if (tb_name.Text.Length < 4)
 					{
 						ProgressStop();
 						await DisplayAlert("Warning", "UserName must not be lower than 4 characters", "Close");
@@ -125,6 +130,11 @@ namespace Dorretor
 						await DisplayAlert("Notification", "Update Failed", "Back");
 					}
 				}
+				else
+				{
+					ProgressStop();
+					await DisplayAlert("Update Failed", "Please ensure all entry is fill.", "Closed");
+				}
 			}
 			catch (Exception)
 			{
@@ -156,7 +166,7 @@ namespace Dorretor
 
 		public static bool IsValidEmail(string InputEmail)
 		{
-			var EmailSampleString = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+			var EmailSampleString = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 			if (EmailSampleString.Match(InputEmail).Success)
 				return true;
 			else

@@ -180,9 +180,9 @@ namespace Dorretor
                 btn_ans2.IsEnabled = false;
                 btn_ans3.IsEnabled = false;
                 // On a finished exam a wrong pick shows two marks: a tick on the answer stored in
-                // true_ans and a cross on the chosen one. When the pick matches true_ans, only the
-                // tick set in the block above stays.
-                if (ans_para != value.theory_psv[value.clicks].true_ans)
+                // true_ans and a cross on the chosen one. When the pick matches true_ans, in its
+                // desc or pic form, only the tick set in the block above stays.
+                if (ans_para != value.theory_psv[value.clicks].true_ans?.Replace("ans_pic_", "ans_desc_"))
                 {
                     string ans = value.theory_psv[value.clicks].true_ans;
                     switch (ans)

@@ -242,10 +242,9 @@ namespace Dorretor
                     if (value.save_local_theory.testid == "" || value.save_local_theory.testid == null)
                     {
                         // The id is the start time formatted as day, month, year, hour, minute,
-                        // followed by "KPP". "hh" is the 12-hour clock, so a start at 14:07
-                        // contributes "0207", and starts twelve hours apart on the same day get
-                        // the same id.
-                        value.save_local_theory.testid = value.save_local_theory.start_time.ToString("ddMMyyyyhhmm") + "KPP";
+                        // followed by "KPP". "HH" is the 24-hour clock, so a start at 14:07
+                        // contributes "1407".
+                        value.save_local_theory.testid = value.save_local_theory.start_time.ToString("ddMMyyyyHHmm") + "KPP";
                     }
                     // The next countdown starts from a full hour, because StartCountDown treats
                     // exactly one hour as a new exam.

@@ -94,8 +94,8 @@ namespace Dorretor
         /// Loads or restores the question set for the current category ("psv", "konduktor" or
         /// "gdl"). A null value.theory_psv means no set is in memory, so it is fetched from the
         /// server. Otherwise the page resumes at value.clicks. Offline, it always resumes from
-        /// memory and local progress. Any exception is swallowed here, so the constructor's alert
-        /// does not see failures from this method.
+        /// memory and local progress. Any exception gets the constructor's alert here, since the
+        /// constructor does not see failures from this method.
         /// </summary>
         private async void Check_Category()
         {
@@ -413,6 +413,10 @@ namespace Dorretor
             }
             catch (Exception)
             {
+                if (value.exam_language_pick == "Malay")
+                    await DisplayAlert("Amaran", "Sila Semak Sambungan Internet  ", "Okey");
+                else
+                    await DisplayAlert("Warning", "Please check your internet connection.", "Ok");
             }
         }
     }

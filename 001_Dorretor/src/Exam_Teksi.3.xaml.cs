@@ -274,7 +274,7 @@ namespace Dorretor
 
                 // Only a wrong choice needs more marks. A correct choice already carries its tick
                 // from the first pass.
-                if (ans_para != Dorretor.Models.value.theory_psv[Dorretor.Models.value.clicks].true_ans)
+                if (ans_para != Dorretor.Models.value.theory_psv[Dorretor.Models.value.clicks].true_ans?.Replace("ans_pic_", "ans_desc_"))
                 {
 
                     // The true answer is marked with a tick. It may sit on a different frame from

@@ -49,10 +49,10 @@ namespace Dorretor
                     // its first id.
                     if (value.save_local_theory.testid == "" || value.save_local_theory.testid == null)
                     {
-                        // The id is built from the start time plus the "KPP" suffix. "hh" is the
-                        // 12-hour clock with no AM/PM marker, so a start at 02:05 and one at 14:05
-                        // on the same day give the same id.
-                        value.save_local_theory.testid = value.save_local_theory.start_time.ToString("ddMMyyyyhhmm") + "KPP";
+                        // The id is built from the start time plus the "KPP" suffix. "HH" is the
+                        // 24-hour clock, so a start at 02:05 and one at 14:05 on the same day give
+                        // different ids.
+                        value.save_local_theory.testid = value.save_local_theory.start_time.ToString("ddMMyyyyHHmm") + "KPP";
                     }
 
                     // The duration is put back to a full hour after saving. The next

@@ -220,7 +220,13 @@ namespace Dorretor
                     result_button_ans();
                 }
             }
-            catch { }
+            catch
+            {
+                if (value.exam_language_pick == "Malay")
+                    await DisplayAlert("Amaran", "Sila Semak Sambungan Internet  ", "Okey");
+                else
+                    await DisplayAlert("Warning", "Please check your internet connection.", "Ok");
+            }
         }
 
         /// <summary>

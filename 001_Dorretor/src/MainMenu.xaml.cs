@@ -43,28 +43,31 @@ namespace Dorretor
             changeLangPopup?.RefreshLanguage();
 
             // The permit-specific logo is looked up with a HEAD request so that only the headers
-            // are fetched. The constructor waits for that response before the page is shown. The
-            // permit code is upper-cased, so the image file on the server must be named in upper
-            // case.
-            var req2 = (HttpWebRequest)WebRequest.Create($@"https://eds.permits.example/PermitCodeImage/{value.student.permitcode.ToUpper()}.png");
-            req2.Method = "HEAD";
+            // are fetched. The constructor does not wait for that response; the logo is set when
+            // it arrives. The permit code is upper-cased, so the image file on the server must be
+            // named in upper case.
             // Any exception from the lookup or from setting the source ends in the catch below. So
             // a missing logo, a network failure or a null permit code all leave the bundled logo
             // in place.
-            try
+            Device.BeginInvokeOnMainThread(async () =>
             {
-                req2.GetResponse();
-                // This URL is built a second time and must stay identical to the one checked
-                // above. Otherwise the check and the displayed image can disagree.
-                HomePageLogo.Source = ImageSource.FromUri(new Uri($@"https://eds.permits.example/PermitCodeImage/{value.student.permitcode.ToUpper()}.png"));
-            }
-            catch
-            {
-                // This is the same file the XAML sets as the initial source, so a failed lookup
-                // gives the same picture as never looking.
-                ImageSource s = ImageSource.FromFile("_logoMenu2.png");
-                HomePageLogo.Source = s;
-            }
+                try
+                {
+                    var req2 = (HttpWebRequest)WebRequest.Create($@"https://eds.permits.example/PermitCodeImage/{value.student.permitcode.ToUpper()}.png");
+                    req2.Method = "HEAD";
+                    (await req2.GetResponseAsync()).Close();
+                    // This URL is built a second time and must stay identical to the one checked
+                    // above. Otherwise the check and the displayed image can disagree.
+                    HomePageLogo.Source = ImageSource.FromUri(new Uri($@"https://eds.permits.example/PermitCodeImage/{value.student.permitcode.ToUpper()}.png"));
+                }
+                catch
+                {
+                    // This is the same file the XAML sets as the initial source, so a failed lookup
+                    // gives the same picture as never looking.
+                    ImageSource s = ImageSource.FromFile("_logoMenu2.png");
+                    HomePageLogo.Source = s;
+                }
+            });
         }
   
        

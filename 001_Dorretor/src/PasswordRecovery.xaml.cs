@@ -42,7 +42,7 @@ namespace Dorretor
 
         public static bool IsValidEmail(string InputEmail)
         {
-            string strRegex = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$";
+            string strRegex = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$";
             Regex re = new Regex(strRegex);
             if (re.Match(InputEmail).Success)
                 return true;
@@ -79,7 +79,7 @@ namespace Dorretor
 
                             if (answer == false)
                             {
-                                await Navigation.PushModalAsync(new SideMenu());
+                                await Navigation.PopModalAsync();
                             }
                             
                         }
@@ -103,10 +103,11 @@ namespace Dorretor
             }
             catch (Exception ex)
             {
-                // Every exception lands here, and only the connectivity state picks the message.
+                // Every exception lands here. Online, an untouched entry (null Text) gets the
+                // empty-field warning and any other failure the failed-send message.
                 if (CrossConnectivity.Current.IsConnected == true)
                 {
-                    await DisplayAlert("Warning", "IC & Email address must not be empty", "Back");
+                    await DisplayAlert("Warning", ex is NullReferenceException ? "IC & Email address must not be empty" : "Reset Password Email failed to send, please try again later.", "Back");
                 }
                 else
                 {

@@ -88,7 +88,7 @@ namespace Dorretor
                         }
                         else
                         {
-                            await Navigation.PushModalAsync(new SideMenu());
+                            await Navigation.PopModalAsync();
                         }
                     }
                     else if (regStatus == "Duplicate")
@@ -145,7 +145,7 @@ namespace Dorretor
 
         public static bool IsValidEmail(string InputEmail)
         {
-            Regex doReg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            Regex doReg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             bool IsValidEmail = doReg.Match(InputEmail).Success;
             return IsValidEmail;
         }

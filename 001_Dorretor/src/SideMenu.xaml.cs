@@ -94,6 +94,11 @@ namespace Dorretor
                         Detail = new NavigationPage(new MainMenu());                                              
                     
                     }
+                    else
+                    {
+                        ProgressStop();
+                        await DisplayAlert("Login failed", "Please ensure your id and password is correct.", "Closed");
+                    }
                 }
                 else
                 {
@@ -119,12 +124,12 @@ namespace Dorretor
             if (!e.Value)
             {
                 slider_language.IsToggled = false;
-                await Task.Run(() => { ChangeMalayAsync(); });
+                await Device.InvokeOnMainThreadAsync(() => { ChangeMalayAsync(); });
             }
             else
             {
                 slider_language.IsToggled = true;
-                await Task.Run(() => { ChangeEnglishAsync(); });
+                await Device.InvokeOnMainThreadAsync(() => { ChangeEnglishAsync(); });
             }
         }
 

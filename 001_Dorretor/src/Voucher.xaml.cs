@@ -38,13 +38,11 @@ namespace Dorretor
                 // These labels use TextType Html, so the title and both content strings are shown
                 // as markup, not as literal text.
                 lbl_title.Text = value.Detail_voucher.title;
-                // An empty or null image string leaves the picture without a source, so only the
-                // text shows.
-                if(!string.IsNullOrEmpty(value.Detail_voucher.image))
+                // An empty, null or not absolute image string leaves the picture without a
+                // source, so only the text shows.
+                if(Uri.TryCreate(value.Detail_voucher.image, UriKind.Absolute, out Uri image))
                 {
-                    // new Uri throws UriFormatException unless the string is an absolute URI, so a
-                    // bad link stops the page from being built.
-                    ImageSource img_source = ImageSource.FromUri(new Uri(value.Detail_voucher.image));
+                    ImageSource img_source = ImageSource.FromUri(image);
                     img_voucher.Source = img_source;
                 }
                 lbl_content.Text = value.Detail_voucher.context1;

@@ -53,12 +53,12 @@ namespace Dorretor {
             Items = new ObservableCollection<VoucherListing>();
             MyListView.ItemsSource = Items;
             for (int i = 0; i < list_voucher.Count; i++) {
-                if (list_voucher[i].image == null || list_voucher[i].image == "") {
+                // A voucher whose image is empty or not an absolute address is listed without a
+                // picture.
+                if (!Uri.TryCreate(list_voucher[i].image, UriKind.Absolute, out Uri image)) {
                     Items.Add(new VoucherListing { Title = list_voucher[i].title });
                 } else {
-                    // A non-empty image string that is not an absolute URI makes the Uri
-                    // constructor throw here.
-                    Items.Add(new VoucherListing { Title = list_voucher[i].title, Image = ImageSource.FromUri(new Uri(list_voucher[i].image)) });
+                    Items.Add(new VoucherListing { Title = list_voucher[i].title, Image = ImageSource.FromUri(image) });
                 }
             }
         }

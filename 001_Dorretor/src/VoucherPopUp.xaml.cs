@@ -176,9 +176,9 @@ namespace Dorretor
                     // The voucher is marked redeemed locally only after the server has accepted
                     // the claim.
                     RedeemVoucher(Models.value.local_student.stu_ic);
-                    // The chat text is the offer's whatsapp_msg followed by the code in brackets,
-                    // e.g. "…[K3Z9QA7B]".
-                    await Launcher.OpenAsync(new Uri($"https://wa.me/{tab.contact}/?text={whatsapp_msg}[{Models.value.redeemcode}]"));
+                    // The chat text is the offer's whatsapp_msg, escaped for the address, followed by the
+                    // code in brackets, e.g. "…[K3Z9QA7B]".
+                    await Launcher.OpenAsync(new Uri($"https://wa.me/{tab.contact}/?text={Uri.EscapeDataString(whatsapp_msg ?? "")}[{Models.value.redeemcode}]"));
                 }
                 else
                 {
@@ -248,11 +248,11 @@ namespace Dorretor
             Models.value.local_voucher.redeemed = false;
             await App.Database.SaveVoucherItemAsync(Models.value.local_voucher);
         }
-        private async void GetSpecificVoucher(string ic, string title)
+        private void GetSpecificVoucher(string ic, string title)
         {
             try
             {
-                local_master_voucher voucher = await App.Database.Get_SpecificVoucher(ic, title);
+                local_master_voucher voucher = App.Database.Get_SpecificVoucher(ic, title).Result;
                 if (voucher != null)
                 {
                     // The title is checked again against the currently shown voucher before the

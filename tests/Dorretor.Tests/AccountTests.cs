@@ -43,6 +43,23 @@ namespace Dorretor.Tests
         }
 
         [Fact]
+        public void Login_of_a_student_without_a_permit_code_opens_the_main_menu()
+        {
+            Assert.Contains("label lbl_ic: IC: 980808085555", Login("980808085555", "ujian5"));
+        }
+
+        [Fact]
+        public void Register_and_password_recovery_take_an_email_with_a_long_domain_ending()
+        {
+            Register("990909095555", "baru123", "baru123", "aina@contoh.info");
+            phone.WaitFor("Register Success");
+            phone.Answer(false);
+            phone.WaitFor("entry tb_userid");
+            RecoverPassword("990909095555", "aina@contoh.info");
+            phone.WaitFor("Temporary Password has been sent to your email");
+        }
+
+        [Fact]
         public void Register_with_a_known_ic_is_refused()
         {
             Register("900101015555", "baru123", "baru123");
@@ -75,12 +92,26 @@ namespace Dorretor.Tests
             Assert.Contains("Email address not match with the registered email", phone.WaitFor("alert"));
         }
 
+        void OpenEditProfile(string ic, string password)
+        {
+            Login(ic, password);
+            phone.Tap("btn_editprofile");
+            phone.WaitFor("(EditStudentProfile)");
+        }
+
+        void UpdatePassword(string old_password, string new_password, string confirm)
+        {
+            phone.Tap("chb_password");
+            phone.Type("tb_oldpassword", old_password);
+            phone.Type("tb_newpassword", new_password);
+            phone.Type("tb_confirmnewpassword", confirm);
+            phone.Tap("btn_update");
+        }
+
         [Fact]
         public void Edit_profile_updates_the_details()
         {
-            Login("910303035555", "lama123");
-            phone.Tap("btn_editprofile");
-            phone.WaitFor("(EditStudentProfile)");
+            OpenEditProfile("910303035555", "lama123");
             phone.Type("tb_name", "Chong Wei Ming Junior");
             phone.Tap("btn_update");
             phone.WaitFor("Update Profile Success.");
@@ -91,16 +122,23 @@ namespace Dorretor.Tests
         }
 
         [Fact]
+        public void Edit_profile_with_an_empty_entry_says_so_and_sends_nothing()
+        {
+            OpenEditProfile("900101015555", "rahsia");
+            phone.Type("tb_name", "");
+            phone.Tap("btn_update");
+            Assert.Contains("Please ensure all entry is fill.", phone.WaitFor("alert"));
+            phone.Answer(false);
+            phone.Type("tb_name", "Ahmad bin Ali");
+            UpdatePassword("rahsia", "baharu1", "");
+            Assert.Contains("Please ensure all entry is fill.", phone.WaitFor("alert"));
+        }
+
+        [Fact]
         public void Edit_profile_changes_the_password_only_with_the_right_old_one()
         {
-            Login("930404045555", "asal99");
-            phone.Tap("btn_editprofile");
-            phone.WaitFor("(EditStudentProfile)");
-            phone.Tap("chb_password");
-            phone.Type("tb_oldpassword", "salah99");
-            phone.Type("tb_newpassword", "baharu77");
-            phone.Type("tb_confirmnewpassword", "baharu77");
-            phone.Tap("btn_update");
+            OpenEditProfile("930404045555", "asal99");
+            UpdatePassword("salah99", "baharu77", "baharu77");
             Assert.Contains("Update Failed - Incorrect Old Password", phone.WaitFor("alert"));
             phone.Answer(false);
             phone.Type("tb_oldpassword", "asal99");

@@ -29,7 +29,7 @@ namespace Dorretor.Tests
         }
 
         /// <summary>Fills in and sends the Sign Up form.</summary>
-        protected void Register(string ic, string password, string confirm)
+        protected void Register(string ic, string password, string confirm, string email = "aina@example.com")
         {
             phone.Tap("btn_register");
             phone.WaitFor("(Register)");
@@ -37,7 +37,7 @@ namespace Dorretor.Tests
             phone.Type("tb_password", password);
             phone.Type("tb_confirmpassword", confirm);
             phone.Type("tb_name", "Nur Aina");
-            phone.Type("tb_email", "aina@example.com");
+            phone.Type("tb_email", email);
             phone.Type("tb_contact", "0171234567");
             phone.Tap("btn_register");
         }
