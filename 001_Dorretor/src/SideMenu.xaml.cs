@@ -119,17 +119,17 @@ namespace Dorretor
             }
         }
 
-        async void HandleSwitchToggledByUser(object sender, ToggledEventArgs e)
+        void HandleSwitchToggledByUser(object sender, ToggledEventArgs e)
         {
             if (!e.Value)
             {
                 slider_language.IsToggled = false;
-                await Device.InvokeOnMainThreadAsync(() => { ChangeMalayAsync(); });
+                ChangeMalayAsync();
             }
             else
             {
                 slider_language.IsToggled = true;
-                await Device.InvokeOnMainThreadAsync(() => { ChangeEnglishAsync(); });
+                ChangeEnglishAsync();
             }
         }
 
