@@ -6,15 +6,15 @@ namespace Dorretor
 {
     public class App : Application
     {
-        static TodoItemDatabase database;
+        static LocalDatabase database;
 
-        public static TodoItemDatabase Database
+        public static LocalDatabase Database
         {
             get
             {
                 if (database == null)
                 {
-                    database = new TodoItemDatabase(DependencyService.Get<IFileHelper>().GetLocalFilePath("TodoSQLite.db3"));
+                    database = new LocalDatabase(DependencyService.Get<IFileHelper>().GetLocalFilePath("TodoSQLite.db3"));
                 }
                 return database;
             }

@@ -166,8 +166,8 @@ namespace Dorretor
 
 		public static bool IsValidEmail(string InputEmail)
 		{
-			var EmailSampleString = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
-			if (EmailSampleString.Match(InputEmail).Success)
+			var emailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
+			if (emailRegex.Match(InputEmail).Success)
 				return true;
 			else
 				return false;

@@ -107,8 +107,8 @@ namespace Dorretor
                         // The TimeSpan string, for example "00:59:59", is parsed as a time of day
                         // so it can be formatted. Only minutes and seconds are shown, so the hour
                         // part never appears on the label.
-                        DateTime Timer = Convert.ToDateTime(countDownTimeSpan.ToString());
-                        lbl_timer.Text = Timer.ToString("mm:ss");
+                        DateTime dateTime = Convert.ToDateTime(countDownTimeSpan.ToString());
+                        lbl_timer.Text = dateTime.ToString("mm:ss");
 
                         // Only minutes and seconds are tested, not hours. A resumed duration of,
                         // say, 1:30:00 would stop after 30 minutes, at 1:00:00. From a full hour,
@@ -132,8 +132,8 @@ namespace Dorretor
                     Device.StartTimer(substractionTimeSpan, () => {
                         countDownTimeSpan = countDownTimeSpan.Subtract(substractionTimeSpan);
 
-                        DateTime Timer = Convert.ToDateTime(countDownTimeSpan.ToString());
-                        lbl_timer.Text = Timer.ToString("mm:ss");
+                        DateTime dateTime = Convert.ToDateTime(countDownTimeSpan.ToString());
+                        lbl_timer.Text = dateTime.ToString("mm:ss");
 
                         if (countDownTimeSpan.Minutes == 0 && countDownTimeSpan.Seconds == 0)
                         {

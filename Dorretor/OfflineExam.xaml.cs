@@ -1186,7 +1186,7 @@ namespace Dorretor
         /// </summary>
         public void bind_img_generate_option_btns()
         {
-            var service = value.theory_psv[value.clicks];
+            var question = value.theory_psv[value.clicks];
             if (value.selected_training_language == "English")
             {
                 lbl_question_no.Text = "Question " + (value.clicks + 1);
@@ -1196,18 +1196,18 @@ namespace Dorretor
                 lbl_question_no.Text = "Soalan " + (value.clicks + 1);
             }
             // question_no is stored here but not read anywhere in this page.
-            question_no = service.jpj_ques_no;
+            question_no = question.jpj_ques_no;
             // This turns <br> into a line break, removes </br>, <b> and <i> tags, and replaces
             // curly single quotes with straight ones, so the service's markup shows as plain label
             // text.
-            lbl_question.Text = service.ques_desc.Replace("<br>", Environment.NewLine).Replace("</br>", "").Replace("<b>", "").Replace("</b>", "").Replace("‘", "'").Replace("’", "'").Replace("<i>", "").Replace("</i>", "");
-            btn_ans1.Text = service.ans_desc_1.Replace("<br>", Environment.NewLine).Replace("</br>", "").Replace("<b>", "").Replace("</b>", "").Replace("‘", "'").Replace("’", "'").Replace("<i>", "").Replace("</i>", "");
-            btn_ans2.Text = service.ans_desc_2.Replace("<br>", Environment.NewLine).Replace("</br>", "").Replace("<b>", "").Replace("</b>", "").Replace("‘", "'").Replace("’", "'").Replace("<i>", "").Replace("</i>", "");
-            btn_ans3.Text = service.ans_desc_3.Replace("<br>", Environment.NewLine).Replace("</br>", "").Replace("<b>", "").Replace("</b>", "").Replace("‘", "'").Replace("’", "'").Replace("<i>", "").Replace("</i>", "");
+            lbl_question.Text = question.ques_desc.Replace("<br>", Environment.NewLine).Replace("</br>", "").Replace("<b>", "").Replace("</b>", "").Replace("‘", "'").Replace("’", "'").Replace("<i>", "").Replace("</i>", "");
+            btn_ans1.Text = question.ans_desc_1.Replace("<br>", Environment.NewLine).Replace("</br>", "").Replace("<b>", "").Replace("</b>", "").Replace("‘", "'").Replace("’", "'").Replace("<i>", "").Replace("</i>", "");
+            btn_ans2.Text = question.ans_desc_2.Replace("<br>", Environment.NewLine).Replace("</br>", "").Replace("<b>", "").Replace("</b>", "").Replace("‘", "'").Replace("’", "'").Replace("<i>", "").Replace("</i>", "");
+            btn_ans3.Text = question.ans_desc_3.Replace("<br>", Environment.NewLine).Replace("</br>", "").Replace("<b>", "").Replace("</b>", "").Replace("‘", "'").Replace("’", "'").Replace("<i>", "").Replace("</i>", "");
             // If any option text is empty, all three text buttons are hidden rather than only the
             // blank one.
-            if (service.ans_desc_1 == "" || service.ans_desc_2 == ""
-                || service.ans_desc_3 == "")
+            if (question.ans_desc_1 == "" || question.ans_desc_2 == ""
+                || question.ans_desc_3 == "")
             {
                 btn_ans1.IsVisible = false;
                 btn_ans2.IsVisible = false;

@@ -73,8 +73,8 @@ namespace Dorretor
 
                 if (result != "")
                 {
-                    var india = JsonConvert.DeserializeObject<List<master_student>>(result);
-                    master_student user = india.Find(x => x.stu_ic.Contains(tb_userid.Text));
+                    var students = JsonConvert.DeserializeObject<List<master_student>>(result);
+                    master_student user = students.Find(x => x.stu_ic.Contains(tb_userid.Text));
 
                     if (tb_userid.Text == user.stu_ic && tb_password.Text == user.stu_password)
                     {
@@ -106,7 +106,7 @@ namespace Dorretor
                     await DisplayAlert("Login failed", "Please ensure your id and password is correct.", "Closed");
                 }
             }
-            catch (Exception e)
+            catch
             {
                 if (CrossConnectivity.Current.IsConnected)
                 {

@@ -28,7 +28,7 @@ namespace Dorretor
             if (bindingcontext == null)
                 return;
 
-            bindingcontext.ShoworHiddenProducts(selectedlist);
+            bindingcontext.ShowOrHideTab(selectedlist);
         }
 
         private void OpenInFullScreen(object sender, EventArgs e)

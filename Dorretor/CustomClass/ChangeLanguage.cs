@@ -25,7 +25,7 @@ namespace Dorretor.CustomClass
                 _jpjinfo,_exam_result,_ic,_category,_search,_name,_session,_exam_date,
                 _location,_exam_type,_license,_class,_result,_license_type,_expired_date,_license_expired_date,
                 _payment,_bookinginfo,_receiptno,_receiptdate,_subtotal,_taxtotal,_total,_itemdescription,_itemno,
-                _incomeactual,_incometax,_income,_timefrom,_timeto,_vehicleno,_teacheric,_teachername,_remark,_scheduledaete
+                _incomeactual,_incometax,_income,_timefrom,_timeto,_vehicleno,_teacheric,_teachername,_remark,_scheduledate
             ,_process,_exitapp,_D,_B2,_Both,_editprofile,_oldpassword,_newpassword,_confirmpassword,_email,_contact,_topup,
             _changepassword,_bookingschedule,_bookinghistory,_course,_namedetail,_selectslot,_cancel,_refresh,_studentdetail,_balanceduration,
             _teacherschedule,_teacherChgPassword,_editpassword,_update,_username,_blacklist;
@@ -545,10 +545,10 @@ namespace Dorretor.CustomClass
         }
         public string Schedule_Date
         {
-            get { return _scheduledaete; }
+            get { return _scheduledate; }
             set
             {
-                _scheduledaete = value;
+                _scheduledate = value;
                 OnPropertyChanged();
             }
         }

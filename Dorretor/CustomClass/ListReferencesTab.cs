@@ -8,7 +8,7 @@ namespace Dorretor.CustomClass
     public class ListReferencesTab
     {
         public ObservableCollection<References_tab> Tabs { get; set; }
-        private References_tab _oldProduct;
+        private References_tab _oldTab;
         public ListReferencesTab(Button previous , Button next)
         {
             // Starts with one tab holding an empty link and image, wired to the given previous and
@@ -16,7 +16,7 @@ namespace Dorretor.CustomClass
             Tabs = new ObservableCollection<References_tab>()
             {
                 new References_tab(){DownloadUrl="",img="",
-                    previous_btn_visisble=previous, next_btn_visible=next
+                    previous_btn_visible=previous, next_btn_visible=next
                 }
             };
             
@@ -24,29 +24,29 @@ namespace Dorretor.CustomClass
         /// <summary>
         /// Refreshes the clicked item and also the previously clicked one, so both rows redraw.
         /// </summary>
-        public void ShoworHiddenProducts(References_tab product)
+        public void ShowOrHideTab(References_tab tab)
         {
-            if (_oldProduct == product) // clicks on same item
+            if (_oldTab == tab) // clicks on same item
             {
-                UpDateProducts(product);
+                UpdateTab(tab);
             }
             else // clicked on a different item
             {
-                if (_oldProduct != null)
+                if (_oldTab != null)
                 {
-                    UpDateProducts(_oldProduct);
+                    UpdateTab(_oldTab);
                 }
-                UpDateProducts(product);
+                UpdateTab(tab);
             }
-            _oldProduct = product; // update old product when it's clicked on
+            _oldTab = tab; // update old tab when it's clicked on
         }
         // method to refresh an item in the tab collection
-        private void UpDateProducts(References_tab product)
+        private void UpdateTab(References_tab tab)
         {
             // The item must already be in Tabs; otherwise IndexOf gives -1 and Insert throws.
-            int position = Tabs.IndexOf(product);
-            Tabs.Remove(product);
-            Tabs.Insert(position, product);
+            int position = Tabs.IndexOf(tab);
+            Tabs.Remove(tab);
+            Tabs.Insert(position, tab);
         }
     }
 }

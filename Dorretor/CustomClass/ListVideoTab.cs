@@ -15,7 +15,7 @@ namespace Dorretor.CustomClass
         /// <summary>
         /// Last clicked item; null until the first click.
         /// </summary>
-        private Video_Tab _oldProduct;
+        private Video_Tab _oldTab;
 
         //initialize the data of the items in the collection
         public ListVideoTab()
@@ -78,40 +78,40 @@ namespace Dorretor.CustomClass
             };
         }
 
-        // method to show products and hide the previously opened one
-        public void ShoworHiddenProducts(Video_Tab product)
+        // method to show a tab and hide the previously opened one
+        public void ShowOrHideTab(Video_Tab tab)
         {
             // Clicking the same item again toggles it, so a second click collapses it.
-            if (_oldProduct == product) // clicks on same item
+            if (_oldTab == tab) // clicks on same item
             {
-                product.IsVisible = !product.IsVisible;
-                UpDateProducts(product);
+                tab.IsVisible = !tab.IsVisible;
+                UpdateTab(tab);
             }
             else // clicked on a different item
             {
-                if (_oldProduct != null)
+                if (_oldTab != null)
                 {
                     // Collapse the previous item before opening the new one so only one stays
                     // expanded.
-                    _oldProduct.IsVisible = false;
-                    UpDateProducts(_oldProduct);
+                    _oldTab.IsVisible = false;
+                    UpdateTab(_oldTab);
                 }
                 // A newly clicked item always opens, whatever its earlier state.
-                product.IsVisible = true;
-                UpDateProducts(product);
+                tab.IsVisible = true;
+                UpdateTab(tab);
             }
-            _oldProduct = product; // update old product when it's clicked on
+            _oldTab = tab; // update old tab when it's clicked on
         }
 
         // method to refresh an item in the tab collection
-        private void UpDateProducts(Video_Tab product)
+        private void UpdateTab(Video_Tab tab)
         {
             // Video_Tab raises no change events, so remove and reinsert at the same index to make
             // the bound list redraw the row. The item must be in Tabs, else IndexOf gives -1 and
             // Insert throws.
-            int position = Tabs.IndexOf(product);
-            Tabs.Remove(product);
-            Tabs.Insert(position, product);
+            int position = Tabs.IndexOf(tab);
+            Tabs.Remove(tab);
+            Tabs.Insert(position, tab);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Dorretor.CustomClass
       
 
       
-        public Button previous_btn_visisble { get; set; }
+        public Button previous_btn_visible { get; set; }
         public Button next_btn_visible { get; set; }
 
         private void OnPropertyChanged([CallerMemberName] string propertyName = "")

@@ -8,10 +8,10 @@ namespace Dorretor.Data
     /// <summary>
     /// Separate database holding only the notices the user has read.
     /// </summary>
-    public class TodoItemDatabase2
+    public class NotificationDatabase
     {
         readonly SQLiteAsyncConnection database;
-        public TodoItemDatabase2(string dbPath)
+        public NotificationDatabase(string dbPath)
         {
             database = new SQLiteAsyncConnection(dbPath);
 

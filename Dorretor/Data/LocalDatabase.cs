@@ -9,10 +9,10 @@ namespace Dorretor.Data
     /// Device database for test history, the student and vouchers; all three tables are made when
     /// it is built.
     /// </summary>
-    public class TodoItemDatabase
+    public class LocalDatabase
     {
         readonly SQLiteAsyncConnection database;
-        public TodoItemDatabase(string dbPath)
+        public LocalDatabase(string dbPath)
         {
             database = new SQLiteAsyncConnection(dbPath);
             // Wait blocks the caller until each table exists, so no query can run before its table
