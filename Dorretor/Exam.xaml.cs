@@ -138,7 +138,7 @@ namespace Dorretor
                                 service = DependencyService.Get<IWebReferenceHelper>().Load_PSV_Question_Answer(json_save_local);
                             }
 
-                            value.theory_psv = (List<theorytestset_psv>)JsonConvert.DeserializeObject(service, typeof(List<theorytestset_psv>));
+                            value.theory_psv = JsonConvert.DeserializeObject<List<theorytestset_psv>>(service);
                             value.clicks = count;
                             // The option buttons are built first, because the saved answers and
                             // bookmarks restored next are applied to them.
@@ -238,7 +238,7 @@ namespace Dorretor
                                 service = DependencyService.Get<IWebReferenceHelper>().Load_Konduktor_Question_Answer(json_save_local);
                             }
 
-                            value.theory_psv = (List<theorytestset_psv>)JsonConvert.DeserializeObject(service, typeof(List<theorytestset_psv>));
+                            value.theory_psv = JsonConvert.DeserializeObject<List<theorytestset_psv>>(service);
                             value.clicks = count;
                             bind_img_generate_option_btns();
 
@@ -324,7 +324,7 @@ namespace Dorretor
                                 service = DependencyService.Get<IWebReferenceHelper>().Load_GDL_Question_Answer(json_save_local);
                             }
                             
-                            value.theory_psv = (List<theorytestset_psv>)JsonConvert.DeserializeObject(service, typeof(List<theorytestset_psv>));
+                            value.theory_psv = JsonConvert.DeserializeObject<List<theorytestset_psv>>(service);
                             value.clicks = count;
                             bind_img_generate_option_btns();
 

@@ -430,8 +430,6 @@ namespace Dorretor
 
                 }
 
-                var bid = Dorretor.Models.value.bookingid;
-
                 if (Dorretor.Models.value.exam_category == "teksi")
                 {
                     // Reaching 60 means the last question (index 59) was just left. The exam is

@@ -122,8 +122,7 @@ namespace Dorretor
 
                             // This replaces the shared question list. From here on, other pages
                             // and later visits see this set and treat the attempt as in progress.
-                            value.theory_psv = (List<theorytestset_psv>)JsonConvert.DeserializeObject(service,
-                                      typeof(List<theorytestset_psv>));
+                            value.theory_psv = JsonConvert.DeserializeObject<List<theorytestset_psv>>(service);
 
                             // count is 0 on this path, so a new or reloaded attempt always starts
                             // on the first question.

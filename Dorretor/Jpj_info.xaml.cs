@@ -50,42 +50,42 @@ namespace Dorretor
             // codes.
             if(Models.value.choosen_language == "English")
             {
-                List<string> items2 = new List<string>();
-                items2.Add("Citizen of Malaysia");
-                items2.Add("Permanent Resident of Malaysia");
-                items2.Add("Police");
-                items2.Add("Army");
-                items2.Add("Non Malaysian Resident");
-                items2.Add("Temporary Identification Receipt");
+                List<string> categories = new List<string>();
+                categories.Add("Citizen of Malaysia");
+                categories.Add("Permanent Resident of Malaysia");
+                categories.Add("Police");
+                categories.Add("Army");
+                categories.Add("Non Malaysian Resident");
+                categories.Add("Temporary Identification Receipt");
 
                 picker_category.Title = "Choose Category";
-                picker_category.ItemsSource = items2;
+                picker_category.ItemsSource = categories;
 
                 picker_category2.Title = "Choose Category";
-                picker_category2.ItemsSource = items2;
+                picker_category2.ItemsSource = categories;
 
                 picker_category3.Title = "Choose Category";
-                picker_category3.ItemsSource = items2;
+                picker_category3.ItemsSource = categories;
 
             }
             else
             {
-                List<string> items2 = new List<string>();
-                items2.Add("Warganegara Malaysia");
-                items2.Add("Penduduk Tetap (PR)");
-                items2.Add("Polis");
-                items2.Add("Tentera");
-                items2.Add("Bukan Warganegara Malaysia");
-                items2.Add("Pemastautin Sementara");
+                List<string> categories = new List<string>();
+                categories.Add("Warganegara Malaysia");
+                categories.Add("Penduduk Tetap (PR)");
+                categories.Add("Polis");
+                categories.Add("Tentera");
+                categories.Add("Bukan Warganegara Malaysia");
+                categories.Add("Pemastautin Sementara");
 
                 picker_category.Title = "Pilih Kategori";
-                picker_category.ItemsSource = items2;
+                picker_category.ItemsSource = categories;
 
                 picker_category2.Title = "Pilih Kategori";
-                picker_category2.ItemsSource = items2;
+                picker_category2.ItemsSource = categories;
 
                 picker_category3.Title = "Pilih Kategori";
-                picker_category3.ItemsSource = items2;
+                picker_category3.ItemsSource = categories;
             }
 
 		}
@@ -116,7 +116,7 @@ namespace Dorretor
 
             try
             {
-                var httpWebRequest = (HttpWebRequest)WebRequest.Create(@"https://egate.jpj.gov.my/saman_api/apps/semakkeputusanujian");
+                var httpWebRequest = WebRequest.Create(@"https://egate.jpj.gov.my/saman_api/apps/semakkeputusanujian");
                 httpWebRequest.ContentType = "application/json; charset=utf-8";
                 httpWebRequest.Method = "POST";
 
@@ -134,7 +134,7 @@ namespace Dorretor
 
                 // This is a blocking call on the UI thread. Any network error or non-success
                 // status throws and ends in the "No Record found" message.
-                var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                var httpResponse = httpWebRequest.GetResponse();
                 using (var streamReader = new StreamReader(httpResponse.GetResponseStream()))
                 {
                     responseText = streamReader.ReadToEnd();
@@ -185,7 +185,7 @@ namespace Dorretor
 
             try
             {
-                var httpWebRequest = (HttpWebRequest)WebRequest.Create(@"https://egate.jpj.gov.my/saman_api/apps/semakstatuslesen");
+                var httpWebRequest = WebRequest.Create(@"https://egate.jpj.gov.my/saman_api/apps/semakstatuslesen");
                 httpWebRequest.ContentType = "application/json; charset=utf-8";
                 httpWebRequest.Method = "POST";
 
@@ -199,7 +199,7 @@ namespace Dorretor
                     streamWriter.Flush();
                 }
 
-                var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                var httpResponse = httpWebRequest.GetResponse();
                 using (var streamReader = new StreamReader(httpResponse.GetResponseStream()))
                 {
                     responseText = streamReader.ReadToEnd();
@@ -246,7 +246,7 @@ namespace Dorretor
 
             try
             {
-                var httpWebRequest = (HttpWebRequest)WebRequest.Create(@"https://egate.jpj.gov.my/saman_api/apps/semaksenaraihitam");
+                var httpWebRequest = WebRequest.Create(@"https://egate.jpj.gov.my/saman_api/apps/semaksenaraihitam");
                 httpWebRequest.ContentType = "application/json; charset=utf-8";
                 httpWebRequest.Method = "POST";
 
@@ -260,7 +260,7 @@ namespace Dorretor
                     streamWriter.Flush();
                 }
 
-                var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                var httpResponse = httpWebRequest.GetResponse();
                 using (var streamReader = new StreamReader(httpResponse.GetResponseStream()))
                 {
                     responseText = streamReader.ReadToEnd();

@@ -53,9 +53,9 @@ namespace Dorretor
             {
                 try
                 {
-                    var req2 = (HttpWebRequest)WebRequest.Create($@"https://eds.permits.example/PermitCodeImage/{value.student.permitcode.ToUpper()}.png");
-                    req2.Method = "HEAD";
-                    (await req2.GetResponseAsync()).Close();
+                    var request = WebRequest.Create($@"https://eds.permits.example/PermitCodeImage/{value.student.permitcode.ToUpper()}.png");
+                    request.Method = "HEAD";
+                    (await request.GetResponseAsync()).Close();
                     // This URL is built a second time and must stay identical to the one checked
                     // above. Otherwise the check and the displayed image can disagree.
                     HomePageLogo.Source = ImageSource.FromUri(new Uri($@"https://eds.permits.example/PermitCodeImage/{value.student.permitcode.ToUpper()}.png"));
@@ -64,8 +64,7 @@ namespace Dorretor
                 {
                     // This is the same file the XAML sets as the initial source, so a failed lookup
                     // gives the same picture as never looking.
-                    ImageSource s = ImageSource.FromFile("_logoMenu2.png");
-                    HomePageLogo.Source = s;
+                    HomePageLogo.Source = ImageSource.FromFile("_logoMenu2.png");
                 }
             });
         }

@@ -114,7 +114,7 @@ namespace Dorretor
                     await DisplayAlert("Register Failed", "Please fill up all details.", "Closed");
                 }
             }
-            catch (Exception go)
+            catch
             {
                 // Online failures reuse the missing-details message, since null fields also end up
                 // here.

@@ -42,8 +42,7 @@ namespace Dorretor
                 // source, so only the text shows.
                 if(Uri.TryCreate(value.Detail_voucher.image, UriKind.Absolute, out Uri image))
                 {
-                    ImageSource img_source = ImageSource.FromUri(image);
-                    img_voucher.Source = img_source;
+                    img_voucher.Source = ImageSource.FromUri(image);
                 }
                 lbl_content.Text = value.Detail_voucher.context1;
                 lbl_extracontent.Text = value.Detail_voucher.context2;

@@ -28,7 +28,7 @@ namespace Dorretor {
             if (service != null && service != "") {
                 // A JSON "null" body deserializes to null and shows the coming-soon notice; an
                 // empty array leaves both views in their XAML state with an empty list.
-                value.master_voucher = (List<master_voucher>)JsonConvert.DeserializeObject(service, typeof(List<master_voucher>));
+                value.master_voucher = JsonConvert.DeserializeObject<List<master_voucher>>(service);
                 if (value.master_voucher != null) {
                     lbl_errormsg.IsVisible = false;
                     MyListView.IsVisible = true;
@@ -45,10 +45,10 @@ namespace Dorretor {
                     MyListView.IsVisible = false;
                 }
             }
-            GetContactAsync();
+            GetVoucherAsync();
         }
 
-        private async void GetContactAsync() {
+        private async void GetVoucherAsync() {
             MyListView.IsPullToRefreshEnabled = true;
             Items = new ObservableCollection<VoucherListing>();
             MyListView.ItemsSource = Items;

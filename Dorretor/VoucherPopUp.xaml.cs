@@ -193,7 +193,7 @@ namespace Dorretor
             // code.
             Models.value.local_voucher.redeemed = true;
             Models.value.local_voucher.voucher_code = Models.value.redeemcode;
-            var result = await App.Database.SaveVoucherItemAsync(Models.value.local_voucher);
+            await App.Database.SaveVoucherItemAsync(Models.value.local_voucher);
         }
         private string RedeemSaveVoucherOnline(int id, string ic, string code, string contact)
         {
@@ -233,8 +233,7 @@ namespace Dorretor
                     code[i] = chars[buffer[0] % chars.Length];
                 }
             }
-            var result = new string(code);
-            return result;
+            return new string(code);
         }
         /// <summary>
         /// Replaces local_voucher with a new record for the current student and voucher title.
