@@ -71,12 +71,6 @@ namespace Dorretor.Data
         }
 
         //---Voucher
-        public Task<local_master_voucher> Get_Voucher()
-        {
-            // First voucher row only, or null when none is stored.
-            return database.Table<local_master_voucher>().FirstOrDefaultAsync();
-        }
-
         public Task<local_master_voucher> Get_SpecificVoucher(string ic, string title)
         {
             // Matches both ic and title exactly; null when no voucher matches.
