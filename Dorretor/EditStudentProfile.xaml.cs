@@ -73,7 +73,7 @@ namespace Dorretor
 					}
 
 					//must be a valid email address
-					if (!IsValidEmail(tb_email.Text))
+					if (!Register.IsValidEmail(tb_email.Text))
 					{
 						ProgressStop();
 						await DisplayAlert("Warning", "Please correct your email address", "Close");
@@ -162,16 +162,6 @@ namespace Dorretor
 		{
 			activity_indicator.IsEnabled = false;
 			activity_indicator.IsRunning = false;
-		}
-
-		public static bool IsValidEmail(string InputEmail)
-		{
-			var emailRegex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
-			if (emailRegex.Match(InputEmail).Success)
-				return true;
-			else
-				return false;
-
 		}
 
 		async void BackHome(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using SQLite;
-using System.Text.RegularExpressions;
 
 
 using Xamarin.Forms;
@@ -40,15 +39,6 @@ namespace Dorretor
         }
         #endregion
 
-        public static bool IsValidEmail(string InputEmail)
-        {
-            string strRegex = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$";
-            Regex re = new Regex(strRegex);
-            if (re.Match(InputEmail).Success)
-                return true;
-            else
-                return false;
-        }
         public async void ChangePasswordAsync(object sender, EventArgs e)
         {
             try
@@ -58,7 +48,7 @@ namespace Dorretor
                 // shows the empty-field warning while connected.
                 if (tb_userid.Text.Length > 0 && tb_email.Text.Length > 0)
                 {
-                    if (IsValidEmail(tb_email.Text) == false)
+                    if (Register.IsValidEmail(tb_email.Text) == false)
                     {
                         // Stop the spinner before each alert so it does not keep running behind
                         // the dialog.
